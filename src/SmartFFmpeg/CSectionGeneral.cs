@@ -181,6 +181,14 @@ namespace SmartFFmpeg
 
         public void RemoveObsolete()
         {
+            string[] l_Keys = { _AutoShowOutput, _FFmpegPath, _LastFile, _PosX, _PosY, _Priority, _PresetsCheck, _SizeX, _SizeY, _SuggestOutput, _UpdateCheck };
+            for (int i = base.CountElements - 1; i >= 0; --i)
+            {
+                if (System.Array.IndexOf(l_Keys, base[i].Key) < 0)
+                {
+                    base.RemoveElement(base[i].Key);
+                }
+            }
         }
     }
 }

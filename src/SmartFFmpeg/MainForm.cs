@@ -108,8 +108,10 @@ namespace SmartFFmpeg
       this.Text = this.Text + " " + Version;
       //
       // Load last config
-      _MainFunctions.LoadConfig();
       _MainFunctions.LoadPresets();
+      _MainFunctions.LoadConfig();
+      // Presets of older versions in SmartFFmpeg.ini are user presets from now on
+      _MainFunctions.SavePresets();
       // These settings MUST appear before setting up the events for the controls!!!
       //
       // Load the ffmpeg.exe path

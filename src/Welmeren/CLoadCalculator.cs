@@ -55,7 +55,7 @@ namespace Welmeren
 		{
 			// A sample with the same system time as the last stored one is ignored, which avoids a
 			// zero time interval.
-			if (p_SystemTime != _LastSystemTime)
+			if (p_SystemTime != _SystemTime)
 			{
 				// store times
 				_LastSystemTime = _SystemTime;

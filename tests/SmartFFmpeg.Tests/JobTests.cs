@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -41,6 +43,38 @@ namespace SmartFFmpeg.Tests
                 Assert.Contains("-af volume=1.5 ", l_Params);
                 Assert.EndsWith(" -y \"/tmp/out.mp4\"", l_Params);
             }
+        }
+
+        [Fact]
+        public void SettingsAreReadBackWithoutObsoleteKeys()
+        {
+            CSmartFFmpegIni l_Ini = new CSmartFFmpegIni();
+            File.WriteAllText(Path.Combine(TestForm.Folder, "SmartFFmpeg.ini"), "[General]\nOldKey=1\nFFMpegPath=/usr/bin/ffmpeg\n");
+            l_Ini.Load();
+            l_Ini.General.RemoveObsolete();
+            l_Ini.General.PosX = 5;
+            l_Ini.Save();
+
+            CSmartFFmpegIni l_Read = new CSmartFFmpegIni();
+            l_Read.Load();
+            Assert.Equal(5, l_Read.General.PosX);
+            Assert.Equal("/usr/bin/ffmpeg", l_Read.General.FFmpegPath);
+            Assert.Equal(CSectionGeneral.AutoShowOutputDefault, l_Read.General.AutoShowOutput);
+            Assert.Null(l_Read.General["OldKey"]);
+        }
+
+        [Fact]
+        public void OldPresetsMoveToUserPresets()
+        {
+            MainForm l_Form = TestForm.Open("[Old]\n-f=avi\n");
+            ComboBox l_Presets = l_Form.Get<ComboBox>("cmbPresets");
+            // the startup download of Presets.ini reloads the list
+            l_Form.Functions().LoadPresets();
+            Assert.Contains("Old", l_Presets.Items.Cast<object>().Select(p_Item => p_Item.ToString()));
+            l_Form.Close();
+
+            Assert.DoesNotContain("[Old]", File.ReadAllText(Path.Combine(TestForm.Folder, "SmartFFmpeg.ini")));
+            Assert.Contains("[Old]\n-f=avi\n", File.ReadAllText(Path.Combine(TestForm.Folder, CMainFunctions.USER_PRESET_FILENAME)).Replace("\r", ""));
         }
     }
 }

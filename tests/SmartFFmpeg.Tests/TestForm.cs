@@ -14,9 +14,9 @@ namespace SmartFFmpeg.Tests
     {
         public static readonly string Folder = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
 
-        public static MainForm Open()
+        public static MainForm Open(string p_MoreIni = "")
         {
-            File.WriteAllText(Path.Combine(Folder, "SmartFFmpeg.ini"), "[General]\nCheckForUpdates=0\nDownloadPresets=0\nFFMpegPath=/usr/bin/ffmpeg\n");
+            File.WriteAllText(Path.Combine(Folder, "SmartFFmpeg.ini"), "[General]\nCheckForUpdates=0\nDownloadPresets=0\nFFMpegPath=/usr/bin/ffmpeg\n" + p_MoreIni);
             File.Delete(Path.Combine(Folder, CMainFunctions.USER_PRESET_FILENAME));
             MainForm l_Form = new MainForm();
             l_Form.Show();
