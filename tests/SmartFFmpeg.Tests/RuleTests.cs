@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
 using Welmeren;
 using Xunit;
 
@@ -23,6 +26,110 @@ namespace SmartFFmpeg.Tests
             l_Load.TimeSample(200, 70);
             l_Load.TimeSample(300, 110);
             Assert.Equal(50, l_Load.LoadPercentage);
+        }
+
+        [Fact]
+        public void CustomInputFilesGetTheFolderOfTheInput()
+        {
+            CTaskItem l_Task = new CTaskItem();
+            l_Task.InputFilename = @"C:\v\a.avi";
+            l_Task.IsFile = true;
+            l_Task.Options.CustomParamsInput = "-i subs.srt";
+            Assert.StartsWith(@"-i ""C:\v\subs.srt"" -i  ""C:\v\a.avi"" ", l_Task.ParamString);
+            l_Task.Options.CustomParamsInput = @"-I \subs\a.srt";
+            Assert.StartsWith(@"-I C:\subs\a.srt -i  ", l_Task.ParamString);
+        }
+
+        [Fact]
+        public void DisabledVideoLeavesOutTheVideoOptions()
+        {
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Get<TextBox>("txtVideoBitrate").Text = "2000";
+                l_Form.Get<CheckBox>("chkDisableVideo").Checked = true;
+                COptions l_Options = l_Form.Functions().ReadCurrentOptions(l_Form.Controls, true);
+                Assert.Equal("", l_Options.GetValue("-vn"));
+                Assert.Null(l_Options.GetValue("-vb"));
+            }
+        }
+
+        [Fact]
+        public void ProgressReadsPlainSecondsAndStopsAtAHundred()
+        {
+            CProgressCalculator l_Progress = new CProgressCalculator();
+            l_Progress.SetElapsed("size=1kB time=5.0 bitrate=1");
+            Assert.Equal(0, l_Progress.PercentageElapsed);
+            l_Progress.SetDuration("Duration: 00:00:10.00, start: 0");
+            l_Progress.SetElapsed("size=1kB time=5.0 bitrate=1");
+            Assert.Equal(50, l_Progress.PercentageElapsed);
+            l_Progress.SetElapsed("size=1kB time=12.5 bitrate=1");
+            Assert.Equal(100, l_Progress.PercentageElapsed);
+        }
+
+        [Fact]
+        public void IniReadMergesIntoTheSectionsItHas()
+        {
+            string l_Path = Path.Combine(TestForm.Folder, "rules.ini");
+            File.WriteAllText(l_Path, "before=header\n[A]\nkept=file\nurl=a=b\nno value\nnew=2\n[B]\nx=1\n");
+            CIniManager l_Ini = new CIniManager("rules.ini");
+            l_Ini.AddSection("A");
+            l_Ini["A"].AddElement("first", "mine");
+            l_Ini["A"].AddElement("kept", "mine");
+            Assert.True(l_Ini.ReadIni());
+            Assert.Equal("file", l_Ini["A"]["kept"].Value);
+            Assert.Equal("a=b", l_Ini["A"]["url"].Value);
+            Assert.False(l_Ini.AddSection("[C]"));
+            Assert.False(l_Ini["A"].AddElement("k=v", "1"));
+            Assert.True(l_Ini.WriteIni());
+            Assert.Equal("[A]\nfirst=mine\nkept=file\nurl=a=b\nnew=2\n\n[B]\nx=1\n\n", File.ReadAllText(l_Path).Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ToolsSplitWindowsPaths()
+        {
+            Assert.Equal(@"C:\v\", Tools.PathOf(@"C:\v\a.tar.gz"));
+            Assert.Equal("", Tools.PathOf("a.avi"));
+            Assert.Equal("a.tar", Tools.PrefixOf(@"C:\v\a.tar.gz"));
+            Assert.Equal(2, Tools.StringCount("-i a -i b", "-i "));
+            Assert.Equal(@"C:\v\", Tools.toPath(@"C:\v"));
+            Assert.Equal("http://x/", Tools.toPath("http://x/", "/"));
+            Assert.Equal("", Tools.toPath("", "/"));
+        }
+
+        [Fact]
+        public void OptionsKeepTheOrderTheyWereAddedIn()
+        {
+            COptions l_Options = new COptions();
+            l_Options.AddValue("-f", "avi");
+            l_Options.AddValue("-vcodec", "mpeg4");
+            l_Options.AddValue("-ab", "128");
+            Assert.Throws<ArgumentException>(() => l_Options.AddValue("-f", "mp4"));
+            l_Options.RemoveValue("-vcodec");
+            Assert.Equal(2, l_Options.Count);
+            Assert.Equal("-ab", l_Options.GetKey(1));
+            Assert.Equal("128", l_Options.GetValue(1));
+            Assert.Equal("avi", l_Options.GetValue("-f"));
+            Assert.Null(l_Options.GetKey(2));
+        }
+
+        [Fact]
+        public void GuiItemGivesBackTheStateFromBeforeADisable()
+        {
+            TextBox l_WasOff = new TextBox();
+            l_WasOff.Enabled = false;
+            ToolStripMenuItem l_WasOn = new ToolStripMenuItem();
+            CGUIItem[] l_Items = { new CGUIItem(l_WasOff), new CGUIItem(l_WasOn) };
+            foreach (CGUIItem l_Item in l_Items)
+            {
+                l_Item.State = false;
+            }
+            Assert.False(l_WasOn.Enabled);
+            foreach (CGUIItem l_Item in l_Items)
+            {
+                l_Item.State = true;
+            }
+            Assert.False(l_WasOff.Enabled);
+            Assert.True(l_WasOn.Enabled);
         }
     }
 }
