@@ -163,15 +163,16 @@ namespace SmartFFmpeg.Tests
         public void UpdateCheckAnnouncesOnlyANewerVersion()
         {
             string l_Folder = TestForm.TempFolder();
+            string l_Url = new Uri(l_Folder).AbsoluteUri;
             string l_Newer = null;
             string l_Older = null;
             File.WriteAllText(Path.Combine(l_Folder, "Newer.txt"), "1.4.0");
             File.WriteAllText(Path.Combine(l_Folder, "Older.txt"), "1.3.3");
             File.WriteAllText(Path.Combine(l_Folder, "Presets.ini-cloaked"), "[Served]\n-f=avi\n");
-            CUpdater l_OlderUpdater = new CUpdater("1.3.4", new Uri(l_Folder).AbsoluteUri, "", "Older.txt", "", "");
+            CUpdater l_OlderUpdater = new CUpdater("1.3.4", l_Url, "", "Older.txt", "", "");
             l_OlderUpdater.OnNewVersion += p_Version => l_Older = p_Version;
             l_OlderUpdater.CheckUpdate();
-            CUpdater l_NewerUpdater = new CUpdater("1.3.4", new Uri(l_Folder).AbsoluteUri, "", "Newer.txt", "", "");
+            CUpdater l_NewerUpdater = new CUpdater("1.3.4", l_Url, "", "Newer.txt", "", "");
             l_NewerUpdater.OnNewVersion += p_Version => l_Newer = p_Version;
             l_NewerUpdater.CheckUpdate();
             Assert.True(TestForm.WaitFor(() => l_Newer != null));
@@ -180,7 +181,7 @@ namespace SmartFFmpeg.Tests
 
             // the startup download asks for Presets.ini as Presets.ini-cloaked
             string l_Downloaded = null;
-            CUpdater l_PresetsUpdater = new CUpdater("1.3.4", new Uri(l_Folder).AbsoluteUri, "", "", "", CMainFunctions.PRESET_FILENAME);
+            CUpdater l_PresetsUpdater = new CUpdater("1.3.4", l_Url, "", "", "", CMainFunctions.PRESET_FILENAME);
             l_PresetsUpdater.OnFileDownloaded += p_Name => l_Downloaded = p_Name;
             l_PresetsUpdater.GetMainFile();
             Assert.True(TestForm.WaitFor(() => l_Downloaded != null));

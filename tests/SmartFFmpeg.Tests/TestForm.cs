@@ -35,7 +35,7 @@ namespace SmartFFmpeg.Tests
         public static void Select(this MainForm p_Form, string p_Name, string p_Value)
         {
             ComboBox l_Combo = p_Form.Get<ComboBox>(p_Name);
-            l_Combo.SelectedItem = l_Combo.Items.Cast<CTextItem>().First(ti => ti.Data.ToString() == p_Value);
+            l_Combo.SelectedItem = l_Combo.Items.Cast<CTextItem>().First(p_Item => p_Item.Data.ToString() == p_Value);
         }
 
         public static CMainFunctions Functions(this MainForm p_Form)
