@@ -462,6 +462,8 @@ namespace SmartFFmpeg
         void BGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             OutputForm.GetInstance().AddLine("");
+            OutputForm.GetInstance().KeyPressed -= new OutputForm.VoidVoidDelegate(OF_KeyPressed);
+            InputStream = null;
 
             if (FFmpeg != null)
             {

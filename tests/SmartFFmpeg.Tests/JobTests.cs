@@ -14,8 +14,12 @@ namespace SmartFFmpeg.Tests
         [Fact]
         public void FileTaskArgumentsComeFromTheControls()
         {
+            string l_Folder = TestForm.TempFolder();
+            string l_Input = Path.Combine(l_Folder, "in.avi");
+            File.WriteAllText(l_Input, "");
             using (MainForm l_Form = TestForm.Open())
             {
+                l_Form.Drop(l_Input);
                 l_Form.Select("cmbVCodec", "libx264");
                 l_Form.Select("cmbSize", "1280x720");
                 l_Form.Get<TextBox>("txtVideoBitrate").Text = "2000";
@@ -23,29 +27,85 @@ namespace SmartFFmpeg.Tests
                 l_Form.Get<TextBox>("txtCropHeight").Text = "80";
                 l_Form.Get<TextBox>("txtCropLeft").Text = "10";
                 l_Form.Get<TextBox>("txtCropTop").Text = "20";
-                l_Form.Get<TextBox>("txtVolume").Text = "150";
+                l_Form.Get<TextBox>("txtVolume").Text = "125";
                 l_Form.Get<TextBox>("txtTCIN").Text = "00:00:05";
                 l_Form.Get<TextBox>("txtTCOUT").Text = "00:01:00";
                 l_Form.txtCustomInput.Text = "-re";
                 l_Form.txtCustomOutput.Text = "-movflags faststart";
+                l_Form.Get<TextBox>("txtOutput").Text = "/tmp/out.mp4";
+                string l_Params = l_Form.Tasks().Single().ParamString;
 
-                CTaskItem l_Task = new CTaskItem();
-                l_Task.InputFilename = "/tmp/in.avi";
-                l_Task.IsFile = true;
-                l_Task.OutputFilename = "/tmp/out.mp4";
-                l_Task.Options = l_Form.Functions().ReadCurrentOptions(l_Form.Controls, true);
-                string l_Params = l_Task.ParamString;
-
-                Assert.StartsWith("-re -i  \"/tmp/in.avi\" -movflags faststart ", l_Params);
+                Assert.StartsWith("-re -i  \"" + l_Input + "\" -movflags faststart ", l_Params);
                 Assert.Contains("-vcodec libx264 ", l_Params);
                 Assert.Contains("-vb 2000k ", l_Params);
                 Assert.Contains("-ss 00:00:05 ", l_Params);
                 Assert.Contains("-t 55 ", l_Params);
                 Assert.Matches("-vf (crop=100:80:10:20,scale=1280:720|scale=1280:720,crop=100:80:10:20) ", l_Params);
                 Assert.Single(Regex.Matches(l_Params, "-vf "));
-                Assert.Contains("-af volume=1.5 ", l_Params);
+                Assert.Contains("-af volume=1.25 ", l_Params);
                 Assert.EndsWith(" -y \"/tmp/out.mp4\"", l_Params);
             }
+            Directory.Delete(l_Folder, true);
+        }
+
+        [Fact]
+        public void DroppedFilesBecomeTasksWithSuggestedOutputNames()
+        {
+            string l_Folder = TestForm.TempFolder();
+            string[] l_Inputs = { Path.Combine(l_Folder, "a.mp4"), Path.Combine(l_Folder, "b.avi") };
+            File.WriteAllText(l_Inputs[0], "");
+            File.WriteAllText(l_Inputs[1], "");
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Item("MainMenuSuggest").PerformClick();
+                l_Form.Select("cmbFormat", "matroska");
+                l_Form.Drop(l_Inputs);
+                Assert.Equal(l_Inputs, l_Form.Tasks().Select(p_Task => p_Task.InputFilename));
+                Assert.Equal(new[] { Path.Combine(l_Folder, "a.mkv"), Path.Combine(l_Folder, "b.mkv") }, l_Form.Tasks().Select(p_Task => p_Task.OutputFilename));
+            }
+            Directory.Delete(l_Folder, true);
+        }
+
+        [Fact]
+        public void RunConvertsEachTaskAndKeepsTheFileTimestamps()
+        {
+            string l_Folder = TestForm.TempFolder();
+            string[] l_Inputs = { TestForm.Clip(Path.Combine(l_Folder, "a.mp4")), TestForm.Clip(Path.Combine(l_Folder, "b.mp4")) };
+            DateTime l_Time = new DateTime(2001, 2, 3, 4, 5, 6);
+            File.SetLastWriteTime(l_Inputs[0], l_Time);
+            File.SetLastWriteTime(l_Inputs[1], l_Time.AddDays(1));
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Item("MainMenuSuggest").PerformClick();
+                l_Form.Select("cmbFormat", "avi");
+                l_Form.Drop(l_Inputs);
+                l_Form.Get<CheckBox>("chkTouchTarget").Checked = true;
+                l_Form.Run(l_Form.Get<Button>("btRun").PerformClick);
+            }
+            Assert.Equal(l_Time, File.GetLastWriteTime(Path.Combine(l_Folder, "a.avi")));
+            Assert.Equal(l_Time.AddDays(1), File.GetLastWriteTime(Path.Combine(l_Folder, "b.avi")));
+            Directory.Delete(l_Folder, true);
+        }
+
+        [Fact]
+        public void AbortAllStopsFfmpegAndRunsNoFurtherTask()
+        {
+            string l_Folder = TestForm.TempFolder();
+            string l_Slow = TestForm.Clip(Path.Combine(l_Folder, "a.mp4"), 60);
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Item("MainMenuSuggest").PerformClick();
+                l_Form.Select("cmbFormat", "avi");
+                l_Form.txtCustomInput.Text = "-re";
+                l_Form.Drop(l_Slow, TestForm.Clip(Path.Combine(l_Folder, "b.mp4")));
+                l_Form.Get<Button>("btRun").PerformClick();
+                Assert.True(TestForm.WaitFor(() => OutputForm.GetInstance().Get<TextBox>("OutputLine").Text.StartsWith("frame=")));
+
+                l_Form.Run(l_Form.Item("MainMenuAbortAll").PerformClick);
+                Assert.False(File.Exists(Path.Combine(l_Folder, "b.avi")));
+                Assert.False(l_Form.Item("MainMenuAbortAll").Enabled);
+            }
+            Directory.Delete(l_Folder, true);
         }
 
         [Fact]
@@ -57,15 +117,14 @@ namespace SmartFFmpeg.Tests
             TestForm.Clip(Path.Combine(l_Clips, "a.mp4"));
             using (MainForm l_Form = TestForm.Open())
             {
-                CTaskItem l_Task = new CTaskItem();
-                l_Task.InputFilename = l_Clips;
-                l_Task.IsDirectory = true;
-                l_Task.OutputFilename = Path.Combine(l_Folder, "joined.mp4");
-                l_Task.Options.AddValue("-vcodec", "copy");
-                l_Task.Options.AddValue("-acodec", "copy");
+                l_Form.Select("cmbVCodec", "copy");
+                l_Form.Select("cmbACodec", "copy");
+                l_Form.Drop(l_Clips);
+                l_Form.Get<TextBox>("txtOutput").Text = Path.Combine(l_Folder, "joined.mp4");
+                CTaskItem l_Task = l_Form.Tasks().Single();
                 Assert.StartsWith("-f concat -safe 0  -i  \"" + l_Task.TmpFile + "\" ", l_Task.ParamString);
 
-                Assert.Equal(0, l_Form.Run(l_Task));
+                l_Form.Run(l_Form.Get<Button>("btRun").PerformClick);
                 double l_Seconds = double.Parse(TestForm.Tool("ffprobe", "-show_entries format=duration -of csv=p=0 \"" + l_Task.OutputFilename + "\""), CultureInfo.InvariantCulture);
                 Assert.InRange(l_Seconds, 1.9, 2.2);
                 Assert.False(File.Exists(l_Task.TmpFile));
@@ -74,26 +133,76 @@ namespace SmartFFmpeg.Tests
         }
 
         [Fact]
-        public void RunTaskConvertsAClipAndShowsItsInfo()
+        public void ProcessThisTaskConvertsAClipAndShowFileInfoDescribesIt()
         {
             string l_Folder = TestForm.TempFolder();
             using (MainForm l_Form = TestForm.Open())
             {
-                CTaskItem l_Task = new CTaskItem();
-                l_Task.InputFilename = TestForm.Clip(Path.Combine(l_Folder, "in.mp4"));
-                l_Task.IsFile = true;
-                l_Task.OutputFilename = Path.Combine(l_Folder, "out.avi");
+                l_Form.Drop(TestForm.Clip(Path.Combine(l_Folder, "in.mp4")));
                 l_Form.Select("cmbVCodec", "mjpeg");
-                l_Task.Options = l_Form.Functions().ReadCurrentOptions(l_Form.Controls, true);
-                Assert.Equal(0, l_Form.Run(l_Task));
-                Assert.Contains("mjpeg", TestForm.Tool("ffprobe", "-show_entries stream=codec_name -of csv=p=0 \"" + l_Task.OutputFilename + "\""));
+                l_Form.Get<TextBox>("txtOutput").Text = Path.Combine(l_Folder, "out.avi");
+                l_Form.Run(l_Form.Item("ctxMenu1ProcessThis").PerformClick);
+                Assert.Contains("mjpeg", TestForm.Tool("ffprobe", "-show_entries stream=codec_name -of csv=p=0 \"" + Path.Combine(l_Folder, "out.avi") + "\""));
 
                 OutputForm.GetInstance().Clear();
-                l_Task.InfoOnly = true;
-                l_Form.Run(l_Task);
+                File.Delete(Path.Combine(l_Folder, "out.avi"));
+                l_Form.Run(l_Form.Item("ctxMenu1ShowFileInfo").PerformClick);
                 Assert.Contains("Duration: 00:00:01", OutputForm.GetInstance().Get<TextBox>("Output").Text);
+                Assert.False(File.Exists(Path.Combine(l_Folder, "out.avi")));
             }
             Directory.Delete(l_Folder, true);
+        }
+
+        [Fact]
+        public void KeysTypedAfterARunReachNoFfmpeg()
+        {
+            string l_Folder = TestForm.TempFolder();
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Drop(TestForm.Clip(Path.Combine(l_Folder, "in.mp4")));
+                l_Form.Get<TextBox>("txtOutput").Text = Path.Combine(l_Folder, "out.avi");
+                l_Form.Run(l_Form.Get<Button>("btRun").PerformClick);
+                TestForm.Raise(OutputForm.GetInstance().Get<TextBox>("Output"), "OnKeyPress", new KeyPressEventArgs('x'));
+                Assert.Equal("x", OutputForm.GetInstance().InputBuffer);
+            }
+            Directory.Delete(l_Folder, true);
+        }
+
+        [Fact]
+        public void InfoShowsTheFfmpegVersion()
+        {
+            using (MainForm l_Form = TestForm.Open())
+            {
+                l_Form.Run(l_Form.Item("showFfmpegVersionToolStripMenuItem").PerformClick);
+                Assert.StartsWith("ffmpeg version ", OutputForm.GetInstance().Get<TextBox>("Output").Text);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndTheHistory()
+        {
+            string l_Version = null;
+            string l_History = null;
+            using (MainForm l_Form = TestForm.Open())
+            using (Timer l_Timer = new Timer())
+            {
+                l_Timer.Interval = 100;
+                l_Timer.Tick += (p_Sender, p_Args) =>
+                {
+                    AboutForm l_About = Application.OpenForms.OfType<AboutForm>().FirstOrDefault();
+                    if (l_About != null && l_About.Visible)
+                    {
+                        l_Timer.Stop();
+                        l_Version = l_About.Get<Label>("lblVersion").Text;
+                        l_History = l_About.Get<TextBox>("txtHistory").Text;
+                        l_About.Close();
+                    }
+                };
+                l_Timer.Start();
+                l_Form.Item("MainMenuAbout").PerformClick();
+            }
+            Assert.StartsWith("Assembly-Version: 1.3.4", l_Version);
+            Assert.Contains("UserPresets.ini", l_History);
         }
 
         [Fact]
@@ -125,21 +234,28 @@ namespace SmartFFmpeg.Tests
         }
 
         [Fact]
-        public void SettingsAreReadBackWithoutObsoleteKeys()
+        public void ClosingSavesTheOptionsAndTheNextStartShowsThem()
         {
-            CSmartFFmpegIni l_Ini = new CSmartFFmpegIni();
-            File.WriteAllText(Path.Combine(TestForm.Folder, "SmartFFmpeg.ini"), "[General]\nOldKey=1\nFFMpegPath=/usr/bin/ffmpeg\n");
-            l_Ini.Load();
-            l_Ini.General.RemoveObsolete();
-            l_Ini.General.PosX = 5;
-            l_Ini.Save();
+            using (MainForm l_Form = TestForm.Open("OldKey=1\n"))
+            {
+                l_Form.Item("MainMenuPriorityBelow").PerformClick();
+                l_Form.Item("MainMenuSuggest").PerformClick();
+                l_Form.Left = 40;
+                l_Form.Top = 30;
+                l_Form.Close();
+            }
+            string l_Ini = File.ReadAllText(Path.Combine(TestForm.Folder, "SmartFFmpeg.ini"));
+            Assert.Contains("Priority=1", l_Ini);
+            Assert.Contains("SuggestOutputFilename=1", l_Ini);
+            Assert.Contains("PositionX=40", l_Ini);
+            Assert.DoesNotContain("OldKey", l_Ini);
 
-            CSmartFFmpegIni l_Read = new CSmartFFmpegIni();
-            l_Read.Load();
-            Assert.Equal(5, l_Read.General.PosX);
-            Assert.Equal("/usr/bin/ffmpeg", l_Read.General.FFmpegPath);
-            Assert.Equal(CSectionGeneral.AutoShowOutputDefault, l_Read.General.AutoShowOutput);
-            Assert.Null(l_Read.General["OldKey"]);
+            using (MainForm l_Form = TestForm.Show())
+            {
+                Assert.True(l_Form.Item("MainMenuPriorityBelow").Checked);
+                Assert.True(l_Form.Item("MainMenuSuggest").Checked);
+                Assert.Equal(30, l_Form.Top);
+            }
         }
 
         [Fact]
@@ -150,9 +266,7 @@ namespace SmartFFmpeg.Tests
                 // the startup download of Presets.ini reloads the list
                 l_Form.Functions().LoadPresets();
                 Assert.Contains("Old", l_Form.Get<ComboBox>("cmbPresets").Items.Cast<object>().Select(p_Item => p_Item.ToString()));
-                // as MainForm_FormClosing saves
-                l_Form.Functions().SaveConfig();
-                l_Form.Functions().SavePresets();
+                l_Form.Close();
             }
 
             Assert.DoesNotContain("[Old]", File.ReadAllText(Path.Combine(TestForm.Folder, "SmartFFmpeg.ini")));

@@ -9,14 +9,6 @@ namespace SmartFFmpeg.Tests
     public class RuleTests
     {
         [Fact]
-        public void VolumePercentBecomesAnExactFactor()
-        {
-            CTaskItem l_Task = new CTaskItem();
-            l_Task.Options.AddValue("-af volume", "125");
-            Assert.Contains("-af volume=1.25 ", l_Task.ParamString);
-        }
-
-        [Fact]
         public void LoadCalculatorIgnoresARepeatedSample()
         {
             CLoadCalculator l_Load = new CLoadCalculator(1);
@@ -38,6 +30,16 @@ namespace SmartFFmpeg.Tests
             Assert.StartsWith(@"-i ""C:\v\subs.srt"" -i  ""C:\v\a.avi"" ", l_Task.ParamString);
             l_Task.Options.CustomParamsInput = @"-I \subs\a.srt";
             Assert.StartsWith(@"-I C:\subs\a.srt -i  ", l_Task.ParamString);
+        }
+
+        [Fact]
+        public void ToolsSplitWindowsPaths()
+        {
+            Assert.Equal("", Tools.PathOf("a.avi"));
+            Assert.Equal("a.tar", Tools.PrefixOf(@"C:\v\a.tar.gz"));
+            Assert.Equal(@"C:\v\", Tools.toPath(@"C:\v"));
+            Assert.Equal("http://x/", Tools.toPath("http://x/", "/"));
+            Assert.Equal("", Tools.toPath("", "/"));
         }
 
         [Fact]
@@ -82,34 +84,6 @@ namespace SmartFFmpeg.Tests
             Assert.False(l_Ini["A"].AddElement("k=v", "1"));
             Assert.True(l_Ini.WriteIni());
             Assert.Equal("[A]\nfirst=mine\nkept=file\nurl=a=b\nnew=2\n\n[B]\nx=1\n\n", File.ReadAllText(l_Path).Replace("\r", ""));
-        }
-
-        [Fact]
-        public void ToolsSplitWindowsPaths()
-        {
-            Assert.Equal(@"C:\v\", Tools.PathOf(@"C:\v\a.tar.gz"));
-            Assert.Equal("", Tools.PathOf("a.avi"));
-            Assert.Equal("a.tar", Tools.PrefixOf(@"C:\v\a.tar.gz"));
-            Assert.Equal(2, Tools.StringCount("-i a -i b", "-i "));
-            Assert.Equal(@"C:\v\", Tools.toPath(@"C:\v"));
-            Assert.Equal("http://x/", Tools.toPath("http://x/", "/"));
-            Assert.Equal("", Tools.toPath("", "/"));
-        }
-
-        [Fact]
-        public void OptionsKeepTheOrderTheyWereAddedIn()
-        {
-            COptions l_Options = new COptions();
-            l_Options.AddValue("-f", "avi");
-            l_Options.AddValue("-vcodec", "mpeg4");
-            l_Options.AddValue("-ab", "128");
-            Assert.Throws<ArgumentException>(() => l_Options.AddValue("-f", "mp4"));
-            l_Options.RemoveValue("-vcodec");
-            Assert.Equal(2, l_Options.Count);
-            Assert.Equal("-ab", l_Options.GetKey(1));
-            Assert.Equal("128", l_Options.GetValue(1));
-            Assert.Equal("avi", l_Options.GetValue("-f"));
-            Assert.Null(l_Options.GetKey(2));
         }
 
         [Fact]

@@ -12,7 +12,8 @@ namespace SmartFFmpeg.Tests
 {
     /// <summary>
     /// Opens the program's MainForm as a user would, with the update and download checks off so
-    /// that no test asks a server, finds controls by name and waits for the program's work.
+    /// that no test asks a server, finds controls and menu items by name, hands them a user's
+    /// clicks, drops and keys, and waits for the program's work.
     /// </summary>
     internal static class TestForm
     {
@@ -22,6 +23,17 @@ namespace SmartFFmpeg.Tests
         {
             File.WriteAllText(Path.Combine(Folder, "SmartFFmpeg.ini"), "[General]\nCheckForUpdates=0\nDownloadPresets=0\nFFMpegPath=/usr/bin/ffmpeg\n" + p_MoreIni);
             File.Delete(Path.Combine(Folder, CMainFunctions.USER_PRESET_FILENAME));
+            return Show();
+        }
+
+        /// <summary>
+        /// Shows a MainForm on the settings as they are. The output window is shown first, as a
+        /// run shows it, so that closing a MainForm hides it instead of disposing it.
+        /// </summary>
+        public static MainForm Show()
+        {
+            OutputForm.GetInstance().MakeVisible();
+            OutputForm.GetInstance().Clear();
             MainForm l_Form = new MainForm();
             l_Form.Show();
             return l_Form;
@@ -30,6 +42,11 @@ namespace SmartFFmpeg.Tests
         public static T Get<T>(this Form p_Form, string p_Name) where T : Control
         {
             return (T)p_Form.Controls.Find(p_Name, true)[0];
+        }
+
+        public static ToolStripMenuItem Item(this MainForm p_Form, string p_Name)
+        {
+            return (ToolStripMenuItem)typeof(MainForm).GetField(p_Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_Form);
         }
 
         public static void Select(this MainForm p_Form, string p_Name, string p_Value)
@@ -43,14 +60,29 @@ namespace SmartFFmpeg.Tests
             return (CMainFunctions)typeof(MainForm).GetField("_MainFunctions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_Form);
         }
 
-        /// <summary>Runs the task with the form's CMainFunctions and waits for OnWorkFinished.</summary>
-        public static int Run(this MainForm p_Form, CTaskItem p_Task)
+        public static CTaskItem[] Tasks(this MainForm p_Form)
         {
-            bool l_Finished = false;
-            p_Form.Functions().OnWorkFinished = () => l_Finished = true;
-            p_Form.Functions().RunTask(p_Task);
-            Assert.True(WaitFor(() => l_Finished), "OnWorkFinished was not raised");
-            return p_Form.Functions().ExitCode;
+            return p_Form.Get<ListView>("lvwTasks").Items.Cast<ListViewItem>().Select(p_Item => (CTaskItem)p_Item.Tag).ToArray();
+        }
+
+        /// <summary>Drops the files on the task list, as from a file manager.</summary>
+        public static void Drop(this MainForm p_Form, params string[] p_Paths)
+        {
+            DataObject l_Data = new DataObject(DataFormats.FileDrop, p_Paths);
+            Raise(p_Form.Get<ListView>("lvwTasks"), "OnDragDrop", new DragEventArgs(l_Data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        /// <summary>Raises a control's event through its own On... method, as Windows Forms does for input.</summary>
+        public static void Raise(Control p_Control, string p_Method, EventArgs p_Args)
+        {
+            typeof(Control).GetMethod(p_Method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Control, new object[] { p_Args });
+        }
+
+        /// <summary>Clicks as a user does, then waits until the run is over: the worker idle and RUN enabled again.</summary>
+        public static void Run(this MainForm p_Form, Action p_Click)
+        {
+            p_Click();
+            Assert.True(WaitFor(() => !p_Form.Functions().IsWorkerBusy && p_Form.Get<Button>("btRun").Enabled), "the run did not end");
         }
 
         /// <summary>Pumps the window messages, which carry the program's completions, until p_Done.</summary>
@@ -79,10 +111,10 @@ namespace SmartFFmpeg.Tests
             }
         }
 
-        /// <summary>Makes a one-second clip with ffmpeg's test sources.</summary>
-        public static string Clip(string p_Path)
+        /// <summary>Makes a clip with ffmpeg's test sources.</summary>
+        public static string Clip(string p_Path, int p_Seconds = 1)
         {
-            Tool("ffmpeg", "-y -f lavfi -i testsrc=duration=1:size=160x120:rate=10 -f lavfi -i sine=duration=1 -c:v mpeg4 -c:a aac \"" + p_Path + "\"");
+            Tool("ffmpeg", "-y -f lavfi -i testsrc=duration=" + p_Seconds + ":size=160x120:rate=10 -f lavfi -i sine=duration=" + p_Seconds + " -c:v mpeg4 -c:a aac \"" + p_Path + "\"");
             return p_Path;
         }
 
