@@ -136,19 +136,20 @@ namespace SmartFFmpeg.Tests
         public void ProcessThisTaskConvertsAClipAndShowFileInfoDescribesIt()
         {
             string l_Folder = TestForm.TempFolder();
+            string l_Output = Path.Combine(l_Folder, "out.avi");
             using (MainForm l_Form = TestForm.Open())
             {
                 l_Form.Drop(TestForm.Clip(Path.Combine(l_Folder, "in.mp4")));
                 l_Form.Select("cmbVCodec", "mjpeg");
-                l_Form.Get<TextBox>("txtOutput").Text = Path.Combine(l_Folder, "out.avi");
+                l_Form.Get<TextBox>("txtOutput").Text = l_Output;
                 l_Form.Run(l_Form.Item("ctxMenu1ProcessThis").PerformClick);
-                Assert.Contains("mjpeg", TestForm.Tool("ffprobe", "-show_entries stream=codec_name -of csv=p=0 \"" + Path.Combine(l_Folder, "out.avi") + "\""));
+                Assert.Contains("mjpeg", TestForm.Tool("ffprobe", "-show_entries stream=codec_name -of csv=p=0 \"" + l_Output + "\""));
 
                 OutputForm.GetInstance().Clear();
-                File.Delete(Path.Combine(l_Folder, "out.avi"));
+                File.Delete(l_Output);
                 l_Form.Run(l_Form.Item("ctxMenu1ShowFileInfo").PerformClick);
                 Assert.Contains("Duration: 00:00:01", OutputForm.GetInstance().Get<TextBox>("Output").Text);
-                Assert.False(File.Exists(Path.Combine(l_Folder, "out.avi")));
+                Assert.False(File.Exists(l_Output));
             }
             Directory.Delete(l_Folder, true);
         }
