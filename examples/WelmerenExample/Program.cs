@@ -40,7 +40,7 @@ namespace WelmerenExample
 			// file names
 			string l_File = @"C:\videos\clip.tar.gz";
 			Console.WriteLine("file name: " + Tools.FilenameOf(l_File) + ", prefix: " + Tools.PrefixOf(l_File) + ", extension: " + Tools.ExtensionOf(l_File));
-			Console.WriteLine("matches CLIP.TAR.GZ: " + Tools.MatchPattern(Tools.FilenameOf(l_File), "CLIP.TAR.GZ") + ", valid name of a/b:c?.txt: " + Tools.toValidFilename("a/b:c?.txt"));
+			Console.WriteLine("matches *.TAR.?Z: " + Tools.MatchPattern(Tools.FilenameOf(l_File), "*.TAR.?Z") + ", valid name of a/b:c?.txt: " + Tools.toValidFilename("a/b:c?.txt"));
 			Console.WriteLine("library version: " + Tools.GetAssemblyVersion());
 		}
 	}

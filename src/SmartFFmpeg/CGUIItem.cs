@@ -8,6 +8,9 @@ namespace SmartFFmpeg
     /// </summary>
     class CGUIItem
     {
+        // true while a disable is in force
+        private bool _Disabled;
+
         // Constructor
         public CGUIItem(object p_Object)
             : this(p_Object, true)
@@ -46,7 +49,7 @@ namespace SmartFFmpeg
             }
             // Disabling stores the current Enabled in PreviousState, and enabling sets Enabled to
             // PreviousState. An item that was already off stays off after a disable followed by an
-            // enable.
+            // enable. A second disable in a row keeps the state stored by the first.
             set
             {
                 bool l_tmp;
@@ -57,7 +60,7 @@ namespace SmartFFmpeg
                     ((ToolStripDropDownItem)Object).Enabled = value && this.PreviousState;
 
                     // Prevents prior false-value from overwriting (NOT-gate)
-                    this.PreviousState = !value ? l_tmp : this.PreviousState;
+                    this.PreviousState = !value && !_Disabled ? l_tmp : this.PreviousState;
                 }
                 else if (Object.GetType() == typeof(ToolStripMenuItem))
                 {
@@ -65,7 +68,7 @@ namespace SmartFFmpeg
                     ((ToolStripMenuItem)Object).Enabled = value && this.PreviousState;
 
                     // Prevents prior false-value from overwriting (NOT-gate)
-                    this.PreviousState = !value ? l_tmp : this.PreviousState;
+                    this.PreviousState = !value && !_Disabled ? l_tmp : this.PreviousState;
                 }
                 else
                 {
@@ -73,8 +76,10 @@ namespace SmartFFmpeg
                     ((Control)Object).Enabled = value && this.PreviousState;
 
                     // Prevents prior false-value from overwriting
-                    this.PreviousState = !value ? l_tmp : this.PreviousState;
+                    this.PreviousState = !value && !_Disabled ? l_tmp : this.PreviousState;
                 }
+
+                _Disabled = !value;
             }
         }
 

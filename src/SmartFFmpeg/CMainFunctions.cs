@@ -434,7 +434,14 @@ namespace SmartFFmpeg
             FFmpeg.BeginOutputReadLine();
             FFmpeg.BeginErrorReadLine();
             InputStream = FFmpeg.StandardInput;
-            FFmpeg.PriorityClass = IntToPriorityClass(Config.General.Priority);
+            try
+            {
+                FFmpeg.PriorityClass = IntToPriorityClass(Config.General.Priority);
+            }
+            catch (InvalidOperationException)
+            {
+                // ffmpeg has already exited
+            }
             FFmpeg.WaitForExit();
 
             CleanupTempFile(TempFile);
@@ -498,7 +505,7 @@ namespace SmartFFmpeg
                     }
                 }
             }
-            else
+            else if (!BGWorker.IsBusy)
             {
                 BGWorker_RunWorkerCompleted(null, null);
             }
@@ -523,7 +530,7 @@ namespace SmartFFmpeg
 
                     files.ForEach(delegate(string file)
                     {
-                        fs.WriteLine("file '" + file + "'");
+                        fs.WriteLine("file '" + file.Replace("'", "'\\''") + "'");
                     });
 
                     fs.Close();

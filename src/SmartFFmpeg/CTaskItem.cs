@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Collections.Specialized;
 using System.IO;
 using Welmeren;
 
@@ -82,8 +82,8 @@ namespace SmartFFmpeg
                 double l_TestNumber;                // Used for try-clause
                 string l_Key;                       // Used as Dictionary-Key
                 string l_Value;                     // Used as Dictionary-Value
-                Hashtable l_vfCommands;             // Used to save commands e.g. "-vf"
-                Hashtable l_afCommands;             // Used to save commands e.g. "-af"
+                OrderedDictionary l_vfCommands;     // Used to save commands e.g. "-vf"
+                OrderedDictionary l_afCommands;     // Used to save commands e.g. "-af"
                 int l_FirstCommandParamPos;         // Position of first character where to insert commands e.g. "-vf"
                 string l_CustomInput;               // Optional Input parameter supplied by user
 
@@ -122,10 +122,10 @@ namespace SmartFFmpeg
                     _ParamString = _ParamString + this.Options.CustomParamsOutput + " "; // Add output parameter
 
                     // Prepare for commands-list (that must be joined in a single command)
-                    l_vfCommands = new Hashtable();
+                    l_vfCommands = new OrderedDictionary();
                     // Filter options are gathered here and joined later, so each kind ends up as
                     // one comma-separated chain.
-                    l_afCommands = new Hashtable();
+                    l_afCommands = new OrderedDictionary();
 
                     // Start list
                     for (int i = 0; i < Options.Count; i++)

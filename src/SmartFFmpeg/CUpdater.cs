@@ -46,14 +46,17 @@ namespace SmartFFmpeg
         {
             if (e.Error != null)
             {
-                OnError(e.Error.Message);
+                if (OnError != null)
+                {
+                    OnError(e.Error.Message);
+                }
                 return;
             }
 
             try
             {
-                int AppVersion = int.Parse(_AppVersion.Split(new char[]{'.'}, 3)[0] + _AppVersion.Split(new char[]{'.'}, 3)[1] + _AppVersion.Split(new char[]{'.'}, 3)[2]);
-                int NewestVersion = int.Parse(e.Result.Split(new char[]{'.'}, 3)[0] + e.Result.Split(new char[]{'.'}, 3)[1] + e.Result.Split(new char[]{'.'}, 3)[2]);
+                Version AppVersion = new Version(_AppVersion);
+                Version NewestVersion = new Version(e.Result);
                 if ((NewestVersion > AppVersion) && (OnNewVersion != null))
                 {
                     OnNewVersion(e.Result);
@@ -88,7 +91,10 @@ namespace SmartFFmpeg
 
             if (e.Error != null)
             {
-                OnError(e.Error.Message);
+                if (OnError != null)
+                {
+                    OnError(e.Error.Message);
+                }
                 return;
             }
 
@@ -134,7 +140,12 @@ namespace SmartFFmpeg
             }
             catch (System.Exception Ex)
             {
+                _WC.DownloadFileCompleted -= new AsyncCompletedEventHandler(this._WC_DownloadMainFileCompleted);
                 System.Console.WriteLine(Ex.Message);
+                if (OnError != null)
+                {
+                    OnError(Ex.Message);
+                }
             }
         }
 

@@ -269,6 +269,7 @@ namespace SmartFFmpeg
       {
         e.Cancel = true;
         MessageBox.Show("ffmpeg is currently active! Please terminate first.", "Not able to close", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        return;
       }
       // Save configuration
       _MainFunctions.Config.Output.AutoScroll = OutputForm.GetInstance().chkAutoScroll.Checked ? 1 : 0;
@@ -634,7 +635,7 @@ namespace SmartFFmpeg
         return;
       }
       object obj = e.Data.GetData(DataFormats.FileDrop);
-      if (obj.GetType() != typeof(string[]))
+      if (obj == null || obj.GetType() != typeof(string[]))
       {
         return;
       }
@@ -1262,7 +1263,7 @@ namespace SmartFFmpeg
       }
       else if (p_Filename.StartsWith("User"))
       {
-          StreamWriter sw = File.CreateText(p_Filename);
+          StreamWriter sw = File.CreateText(Tools.GetExecutingPath() + p_Filename);
           sw.WriteLine("# PLACE YOUR CUSTOM VALUES HERE");
           sw.WriteLine("# STICK TO THE SYNTAX:");
           sw.WriteLine("# FORMAT-TAG | TEXT SHOWN IN COMBO-BOX");

@@ -100,6 +100,7 @@ namespace SmartFFmpeg
 			this.Output.Size = new System.Drawing.Size(765, 515);
 			this.Output.TabIndex = 6;
 			this.Output.Text = "";
+			this.Output.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Output_KeyPress);
 			// 
 			// Output2Form
 			// 

@@ -2,6 +2,7 @@ namespace Welmeren
 {
 	using System;
 	using System.Reflection;
+	using System.Text.RegularExpressions;
 	using System.Windows.Forms;
 	using Microsoft.Win32;
 	
@@ -154,13 +155,13 @@ namespace Welmeren
 			// 0x01020304. Bytes past the fourth are ignored, and an empty array gives 0.
 			if(p_dwValue.Length > 1) uRetVal += System.Convert.ToUInt32(p_dwValue[p_dwValue.GetLowerBound(0) + 1]) * 256;
 			if(p_dwValue.Length > 2) uRetVal += System.Convert.ToUInt32(p_dwValue[p_dwValue.GetLowerBound(0) + 2]) * 65536;
-			// A fourth byte of 0x80 or more gives a value above Int32.MaxValue, and the checked
-			// Convert.ToInt32 below then throws OverflowException.
+			// A fourth byte of 0x80 or more gives a value above Int32.MaxValue, which the unchecked
+			// cast below turns into the negative int of the same bits.
 			if(p_dwValue.Length > 3) uRetVal += System.Convert.ToUInt32(p_dwValue[p_dwValue.GetLowerBound(0) + 3]) * 16777216;
 			
 			// IMPORTANT: dialog controls cannot handle uint32, so we need to convert
 			// it to an int32 value
-			return System.Convert.ToInt32(uRetVal);
+			return unchecked((int)uRetVal);
 		}
 		
 		/// <summary>
@@ -275,18 +276,18 @@ namespace Welmeren
 			try
 			{
 				// get set of htm-extension, null if not set
-				strExecution = (string) Registry.ClassesRoot.OpenSubKey(".htm").GetValue("");
+				using (RegistryKey l_Key = Registry.ClassesRoot.OpenSubKey(".htm")) strExecution = (string) l_Key.GetValue("");
 				// A missing .htm key makes OpenSubKey return null. The call then throws, and the
 				// catch returns "".
 				if (strExecution == "")
 				{
 					// read from std
-					strBrowser = (string) Registry.ClassesRoot.OpenSubKey(".htm\\shell\\open\\command").GetValue("");
+					using (RegistryKey l_Key = Registry.ClassesRoot.OpenSubKey(".htm\\shell\\open\\command")) strBrowser = (string) l_Key.GetValue("");
 				}
 				else
 				{
 					// read from htm extension
-					strBrowser = (string) Registry.ClassesRoot.OpenSubKey(strExecution + "\\shell\\open\\command").GetValue("");
+					using (RegistryKey l_Key = Registry.ClassesRoot.OpenSubKey(strExecution + "\\shell\\open\\command")) strBrowser = (string) l_Key.GetValue("");
 				}
 				
 				if (strBrowser.StartsWith("\""))
@@ -333,8 +334,8 @@ namespace Welmeren
 		///	</remarks>
 		public static bool MatchPattern(string p_Filename, string p_Pattern)
 		{
-			// The comparison is a case-insensitive equality, with no wildcard matching.
-			return p_Filename.ToLower() == p_Pattern.ToLower();
+			// The comparison is case-insensitive; * stands for any run of characters and ? for one.
+			return Regex.IsMatch(p_Filename, "^" + Regex.Escape(p_Pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
 		}
 		
 		/// <summary>

@@ -30,6 +30,7 @@ namespace SmartFFmpeg.Tests
                 l_Form.Get<TextBox>("txtVolume").Text = "125";
                 l_Form.Get<TextBox>("txtTCIN").Text = "00:00:05";
                 l_Form.Get<TextBox>("txtTCOUT").Text = "00:01:00";
+                l_Form.Get<CheckBox>("chkDeinterlace").Checked = true;
                 l_Form.txtCustomInput.Text = "-re";
                 l_Form.txtCustomOutput.Text = "-movflags faststart";
                 l_Form.Get<TextBox>("txtOutput").Text = "/tmp/out.mp4";
@@ -40,7 +41,7 @@ namespace SmartFFmpeg.Tests
                 Assert.Contains("-vb 2000k ", l_Params);
                 Assert.Contains("-ss 00:00:05 ", l_Params);
                 Assert.Contains("-t 55 ", l_Params);
-                Assert.Matches("-vf (crop=100:80:10:20,scale=1280:720|scale=1280:720,crop=100:80:10:20) ", l_Params);
+                Assert.Contains("-vf crop=100:80:10:20,scale=1280:720,yadif ", l_Params);
                 Assert.Single(Regex.Matches(l_Params, "-vf "));
                 Assert.Contains("-af volume=1.25 ", l_Params);
                 Assert.EndsWith(" -y \"/tmp/out.mp4\"", l_Params);
@@ -113,7 +114,7 @@ namespace SmartFFmpeg.Tests
         {
             string l_Folder = TestForm.TempFolder();
             string l_Clips = Directory.CreateDirectory(Path.Combine(l_Folder, "clips")).FullName;
-            TestForm.Clip(Path.Combine(l_Clips, "b.mp4"));
+            TestForm.Clip(Path.Combine(l_Clips, "it's.mp4"));
             TestForm.Clip(Path.Combine(l_Clips, "a.mp4"));
             using (MainForm l_Form = TestForm.Open())
             {
@@ -282,8 +283,11 @@ namespace SmartFFmpeg.Tests
             string l_Newer = null;
             string l_Older = null;
             File.WriteAllText(Path.Combine(l_Folder, "Newer.txt"), "1.4.0");
-            File.WriteAllText(Path.Combine(l_Folder, "Older.txt"), "1.3.3");
+            File.WriteAllText(Path.Combine(l_Folder, "Older.txt"), "1.2.10");
             File.WriteAllText(Path.Combine(l_Folder, "Presets.ini-cloaked"), "[Served]\n-f=avi\n");
+            // failed downloads with no error handler assigned pass quietly
+            new CUpdater("1.3.4", l_Url, "", "Missing.txt", "", "").CheckUpdate();
+            new CUpdater("1.3.4", l_Url, "", "", "", "Missing.txt").GetMainFile();
             CUpdater l_OlderUpdater = new CUpdater("1.3.4", l_Url, "", "Older.txt", "", "");
             l_OlderUpdater.OnNewVersion += p_Version => l_Older = p_Version;
             l_OlderUpdater.CheckUpdate();
@@ -302,6 +306,7 @@ namespace SmartFFmpeg.Tests
             Assert.True(TestForm.WaitFor(() => l_Downloaded != null));
             Assert.Equal("[Served]\n-f=avi\n", File.ReadAllText("#Presets.ini#"));
             File.Delete("#Presets.ini#");
+            File.Delete("#Missing.txt#");
             Directory.Delete(l_Folder, true);
         }
 

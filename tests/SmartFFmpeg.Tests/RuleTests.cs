@@ -32,8 +32,11 @@ namespace SmartFFmpeg.Tests
         }
 
         [Fact]
-        public void ToolsSplitWindowsPaths()
+        public void ToolsSplitWindowsPathsMatchWildcardsAndReadNegativeInts()
         {
+            Assert.True(Tools.MatchPattern("Clip.tar.gz", "*.TAR.?Z"));
+            Assert.False(Tools.MatchPattern("clip.tar", "*.tar.?z"));
+            Assert.Equal(-2, Tools.ConvertToUInt32(Tools.ConvertToByteArray(-2)));
             Assert.Equal("", Tools.PathOf("a.avi"));
             Assert.Equal("a.tar", Tools.PrefixOf(@"C:\v\a.tar.gz"));
             Assert.Equal(@"C:\v\", Tools.toPath(@"C:\v"));
@@ -92,8 +95,10 @@ namespace SmartFFmpeg.Tests
             l_WasOff.Enabled = false;
             ToolStripMenuItem l_WasOn = new ToolStripMenuItem();
             CGUIItem[] l_Items = { new CGUIItem(l_WasOff), new CGUIItem(l_WasOn) };
+            // disabled twice in a row, as a second run would
             foreach (CGUIItem l_Item in l_Items)
             {
+                l_Item.State = false;
                 l_Item.State = false;
             }
             Assert.False(l_WasOn.Enabled);
