@@ -95,7 +95,7 @@ namespace SmartFFmpeg.Tests
             l_WasOff.Enabled = false;
             ToolStripMenuItem l_WasOn = new ToolStripMenuItem();
             CGUIItem[] l_Items = { new CGUIItem(l_WasOff), new CGUIItem(l_WasOn) };
-            // disabled twice in a row, as a second run would
+            // disabled twice in a row
             foreach (CGUIItem l_Item in l_Items)
             {
                 l_Item.State = false;
