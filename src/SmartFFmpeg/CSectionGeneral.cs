@@ -22,8 +22,8 @@ namespace SmartFFmpeg
         public const int PosYDefault = 0;
         public const int PresetsCheckDefault = 1;
         public const int PriorityDefault = 2;
-        public const int SizeXDefault = 0x2FC;
-        public const int SizeYDefault = 0x25A;
+        public const int SizeXDefault = 764;
+        public const int SizeYDefault = 602;
         public const string SuggestOutputDefault = "";
         public const int UpdateCheckDefault = 1;
 
@@ -34,28 +34,28 @@ namespace SmartFFmpeg
 
         public void Init()
         {
-            base.AddElement("PositionX", 0);
-            base.AddElement("PositionY", 0);
-            base.AddElement("SizeX", 0x2FC);
-            base.AddElement("SizeY", 0x25A);
-            base.AddElement("FFMpegPath", "");
-            base.AddElement("LastFile", "");
-            base.AddElement("SuggestOutputFilename", "");
-            base.AddElement("CheckForUpdates", 1);
-            base.AddElement("DownloadPresets", 1);
-            base.AddElement("Priority", 2);
-            base.AddElement("AutoShowOutput", 1);
+            base.AddElement(_PosX, PosXDefault);
+            base.AddElement(_PosY, PosYDefault);
+            base.AddElement(_SizeX, SizeXDefault);
+            base.AddElement(_SizeY, SizeYDefault);
+            base.AddElement(_FFmpegPath, FFmpegPathDefault);
+            base.AddElement(_LastFile, LastFileDefault);
+            base.AddElement(_SuggestOutput, SuggestOutputDefault);
+            base.AddElement(_UpdateCheck, UpdateCheckDefault);
+            base.AddElement(_PresetsCheck, PresetsCheckDefault);
+            base.AddElement(_Priority, PriorityDefault);
+            base.AddElement(_AutoShowOutput, AutoShowOutputDefault);
         }
 
         public int PosX
         {
             get
             {
-                return base["PositionX"].IntValue;
+                return base[_PosX].IntValue;
             }
             set
             {
-                base["PositionX"].IntValue = value;
+                base[_PosX].IntValue = value;
             }
         }
 
@@ -63,11 +63,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["PositionY"].IntValue;
+                return base[_PosY].IntValue;
             }
             set
             {
-                base["PositionY"].IntValue = value;
+                base[_PosY].IntValue = value;
             }
         }
 
@@ -75,11 +75,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["SizeX"].IntValue;
+                return base[_SizeX].IntValue;
             }
             set
             {
-                base["SizeX"].IntValue = value;
+                base[_SizeX].IntValue = value;
             }
         }
 
@@ -87,11 +87,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["SizeY"].IntValue;
+                return base[_SizeY].IntValue;
             }
             set
             {
-                base["SizeY"].IntValue = value;
+                base[_SizeY].IntValue = value;
             }
         }
 
@@ -99,11 +99,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["FFMpegPath"].Value;
+                return base[_FFmpegPath].Value;
             }
             set
             {
-                base["FFMpegPath"].Value = value;
+                base[_FFmpegPath].Value = value;
             }
         }
 
@@ -111,11 +111,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["LastFile"].Value;
+                return base[_LastFile].Value;
             }
             set
             {
-                base["LastFile"].Value = value;
+                base[_LastFile].Value = value;
             }
         }
 
@@ -123,11 +123,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["SuggestOutputFilename"].IntValue;
+                return base[_SuggestOutput].IntValue;
             }
             set
             {
-                base["SuggestOutputFilename"].IntValue = value;
+                base[_SuggestOutput].IntValue = value;
             }
         }
 
@@ -135,11 +135,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["CheckForUpdates"].IntValue;
+                return base[_UpdateCheck].IntValue;
             }
             set
             {
-                base["CheckForUpdates"].IntValue = value;
+                base[_UpdateCheck].IntValue = value;
             }
         }
 
@@ -147,11 +147,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["DownloadPresets"].IntValue;
+                return base[_PresetsCheck].IntValue;
             }
             set
             {
-                base["DownloadPresets"].IntValue = value;
+                base[_PresetsCheck].IntValue = value;
             }
         }
 
@@ -159,11 +159,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["Priority"].IntValue;
+                return base[_Priority].IntValue;
             }
             set
             {
-                base["Priority"].IntValue = value;
+                base[_Priority].IntValue = value;
             }
         }
 
@@ -171,11 +171,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["AutoShowOutput"].IntValue;
+                return base[_AutoShowOutput].IntValue;
             }
             set
             {
-                base["AutoShowOutput"].IntValue = value;
+                base[_AutoShowOutput].IntValue = value;
             }
         }
 

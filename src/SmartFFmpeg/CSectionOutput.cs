@@ -22,22 +22,22 @@ namespace SmartFFmpeg
 
         public void Init()
         {
-            base.AddElement("PositionX", 0);
-            base.AddElement("PositionY", 0);
-            base.AddElement("Width", 800);
-            base.AddElement("Height", 600);
-            base.AddElement("AutoScroll", 1);
+            base.AddElement(_OutputPosX, OutputPosXDefault);
+            base.AddElement(_OutputPosY, OutputPosYDefault);
+            base.AddElement(_OutputWidth, OutputWidthDefault);
+            base.AddElement(_OutputHeight, OutputHeightDefault);
+            base.AddElement(_AutoScroll, AutoScrollDefault);
         }
 
         public int PosX
         {
             get
             {
-                return base["PositionX"].IntValue;
+                return base[_OutputPosX].IntValue;
             }
             set
             {
-                base["PositionX"].IntValue = value;
+                base[_OutputPosX].IntValue = value;
             }
         }
 
@@ -45,11 +45,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["PositionY"].IntValue;
+                return base[_OutputPosY].IntValue;
             }
             set
             {
-                base["PositionY"].IntValue = value;
+                base[_OutputPosY].IntValue = value;
             }
         }
 
@@ -57,11 +57,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["Width"].IntValue;
+                return base[_OutputWidth].IntValue;
             }
             set
             {
-                base["Width"].IntValue = value;
+                base[_OutputWidth].IntValue = value;
             }
         }
 
@@ -69,11 +69,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["Height"].IntValue;
+                return base[_OutputHeight].IntValue;
             }
             set
             {
-                base["Height"].IntValue = value;
+                base[_OutputHeight].IntValue = value;
             }
         }
 
@@ -81,11 +81,11 @@ namespace SmartFFmpeg
         {
             get
             {
-                return base["AutoScroll"].IntValue;
+                return base[_AutoScroll].IntValue;
             }
             set
             {
-                base["AutoScroll"].IntValue = value;
+                base[_AutoScroll].IntValue = value;
             }
         }
     }

@@ -9,15 +9,15 @@ namespace SmartFFmpeg
 
         public CSmartFFmpegIni() : base("SmartFFmpeg.ini")
         {
-            this.AddSection(new CSectionGeneral("General"));
-            this.AddSection(new CSectionOutput("Output"));
+            this.AddSection(new CSectionGeneral(_SectionGeneral));
+            this.AddSection(new CSectionOutput(_SectionOutput));
         }
 
         public CSectionGeneral General
         {
             get
             {
-                return (CSectionGeneral)this["General"];
+                return (CSectionGeneral)this[_SectionGeneral];
             }
         }
 
@@ -25,7 +25,7 @@ namespace SmartFFmpeg
         {
             get
             {
-                return (CSectionOutput)this["Output"];
+                return (CSectionOutput)this[_SectionOutput];
             }
         }
 
