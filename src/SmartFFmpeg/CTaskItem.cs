@@ -161,11 +161,10 @@ namespace SmartFFmpeg
                                 if (double.TryParse(this.Options.GetValue(i), out l_TestNumber))
                                 {
                                     // Percent to factor: 150 gives 1.5, and 33 gives 0.33.
-                                    l_TestNumber = (double)(l_TestNumber / 100.0);
-                                    double l_Value2 = Math.Round(l_TestNumber, 2);
+                                    l_TestNumber = l_TestNumber / 100.0;
                                     // ToString follows the current culture, so a comma decimal
                                     // separator is turned into the dot ffmpeg expects.
-                                    l_Value = l_Value2.ToString().Replace(",", ".");
+                                    l_Value = Math.Round(l_TestNumber, 2).ToString().Replace(",", ".");
                                 }
                                 else
                                 {

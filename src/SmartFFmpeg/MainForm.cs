@@ -797,7 +797,7 @@ namespace SmartFFmpeg
       int newVolume;
       if (int.TryParse(txtVolume.Text, out newVolume))
       {
-        int newTrackbarValue = Convert.ToInt32(newVolume / 10);
+        int newTrackbarValue = newVolume / 10;
         trkVolume.Value = Math.Min(newTrackbarValue, trkVolume.Maximum);
       }
       else

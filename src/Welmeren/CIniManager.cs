@@ -79,7 +79,7 @@ namespace Welmeren
 		/// <summary>accesses the section objects by index</summary>
 		public CSection this[int index]
 		{
-			get { return (CSection)_Sections[index]; }
+			get { return _Sections[index]; }
 		}
 
 		/// <summary>accesses the section object by name</summary>
@@ -172,11 +172,11 @@ namespace Welmeren
 
 				for (int l_Run = 0; l_Run < _Sections.Count; l_Run++)
 				{
-					l_Section = (CSection)this[l_Run];
+					l_Section = this[l_Run];
 					l_Stream.WriteLine("[" + l_Section.Name + "]");
 					for (int l_Run2 = 0; l_Run2 < l_Section.CountElements; l_Run2++)
 					{
-						l_Element = (CSection.CElement)l_Section[l_Run2];
+						l_Element = l_Section[l_Run2];
 						l_Stream.WriteLine(l_Element.Key + "=" + l_Element.Value);
 					}
 					l_Stream.WriteLine();
@@ -294,7 +294,7 @@ namespace Welmeren
 			/// <summary>accesses the element object by index</summary>
 			public CElement this[int index]
 			{
-				get { return (CElement)_Elements[index]; }
+				get { return _Elements[index]; }
 			}
 
 			/// <summary>accesses the element object by key</summary>
