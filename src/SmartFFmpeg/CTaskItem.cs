@@ -345,7 +345,7 @@ namespace SmartFFmpeg
             // PathOf of the master path.
             int l_FileParamCount;
             int l_FileParamPos = 0;
-            bool l_QuotationMarkFound;
+            bool l_QuotationMarksMissing;
 
             {
                 // Get count of input file parameter occurrences
@@ -367,12 +367,12 @@ namespace SmartFFmpeg
                         l_FileParamPos++;
                         // For a quoted name the path goes inside the existing quotes, so the start
                         // moves past the opening quote.
-                        l_QuotationMarkFound = false;
+                        l_QuotationMarksMissing = false;
                     }
                     else
                     {
-                        // True marks an unquoted name, which gets quotes added below.
-                        l_QuotationMarkFound = true;
+                        // An unquoted name gets quotes added below.
+                        l_QuotationMarksMissing = true;
                     }
 
                     // Check for c:/ to ignore loop and prevent mistmatched Drive-strings
@@ -387,7 +387,7 @@ namespace SmartFFmpeg
                         else
                         {
                             // Add quotation-marks (no quotation marks will exist)
-                            if (l_QuotationMarkFound == true)
+                            if (l_QuotationMarksMissing == true)
                             {
                                 // At begin
                                 p_CustomInput = p_CustomInput.Insert(l_FileParamPos++, "\"");

@@ -126,17 +126,17 @@ namespace SmartFFmpeg
 
         public void GetMainFile()
         {
-            string _MF = _MainFile;
+            string RemoteFile = _MainFile;
             string Ext = Path.GetExtension(_MainFile);
             if (Ext.ToLower() == ".ini")
             {
-                _MF = _MainFile.Replace(Ext, ".ini-cloaked");
+                RemoteFile = _MainFile.Replace(Ext, ".ini-cloaked");
             }
 
             try
             {
                 _WC.DownloadFileCompleted += new AsyncCompletedEventHandler(this._WC_DownloadMainFileCompleted);
-                _WC.DownloadFileAsync(new Uri(_BaseURL.ToString() + _MF), _BasePath + "#" + _MainFile + "#");
+                _WC.DownloadFileAsync(new Uri(_BaseURL.ToString() + RemoteFile), _BasePath + "#" + _MainFile + "#");
             }
             catch (System.Exception Ex)
             {

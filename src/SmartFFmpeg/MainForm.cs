@@ -1113,7 +1113,7 @@ namespace SmartFFmpeg
       int newWidth;
       int newHeight;
 
-      bool success = false;
+      bool failed = false;
 
       if (int.TryParse(txtCropTop.Text, out newTop))
       {
@@ -1121,7 +1121,7 @@ namespace SmartFFmpeg
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
       if (int.TryParse(txtCropLeft.Text, out newLeft))
@@ -1130,7 +1130,7 @@ namespace SmartFFmpeg
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
       if (int.TryParse(txtCropWidth.Text, out newWidth))
@@ -1139,7 +1139,7 @@ namespace SmartFFmpeg
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
       if (int.TryParse(txtCropHeight.Text, out newHeight))
@@ -1148,10 +1148,10 @@ namespace SmartFFmpeg
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
-      if (success == false)
+      if (failed == false)
       {
         txtHiddenCropFilter.Text = txtCropWidth.Text + ":" + txtCropHeight.Text + ":" + txtCropLeft.Text + ":" + txtCropTop.Text;
       }
@@ -1170,7 +1170,7 @@ namespace SmartFFmpeg
       int hM = 0;
       int hS = 0;
 
-      bool success = false;
+      bool failed = false;
 
       string[] TCPart;
 
@@ -1180,9 +1180,9 @@ namespace SmartFFmpeg
       {
         if (!int.TryParse(TCPart[0], out hH) || !int.TryParse(TCPart[1], out hM) || !int.TryParse(TCPart[2], out hS))
         {
-          success = true;
+          failed = true;
         }
-        if (!success)
+        if (!failed)
         {
           newTCIN = new TimeSpan(0, hH, hM, hS);
         }
@@ -1193,7 +1193,7 @@ namespace SmartFFmpeg
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
       TCPart = txtTCOUT.Text.Split(':');
@@ -1202,19 +1202,19 @@ namespace SmartFFmpeg
       {
         if (!int.TryParse(TCPart[0], out hH) || !int.TryParse(TCPart[1], out hM) || !int.TryParse(TCPart[2], out hS))
         {
-          success = true;
+          failed = true;
         }
-        if (!success)
+        if (!failed)
         {
           newTCOUT = new TimeSpan(0, hH, hM, hS);
         }
       }
       else
       {
-        success = true;
+        failed = true;
       }
 
-      if (success == true)
+      if (failed == true)
       {
         txtHiddenDuration.Text = "";
       }

@@ -13,7 +13,7 @@ namespace SmartFFmpeg
 		public static readonly string SIZE = "size=";
 		public delegate void VoidVoidDelegate();
 		public event VoidVoidDelegate KeyPressed;
-		private delegate void VoidStringBoolDelegate(string p_Value, bool p_True);
+		private delegate void VoidStringBoolDelegate(string p_Value, bool p_NewLine);
 
 		private int _FileCount;
 		private int _CurrentFile;
