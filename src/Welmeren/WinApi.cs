@@ -15,19 +15,19 @@ namespace Welmeren
 		#region Constants
 		
 		// general
-		public static uint WM_CLOSE							= 0x0010;
 		/// <summary>
 		/// Window message identifiers for SendMessage.
 		/// </summary>
+		public static uint WM_CLOSE							= 0x0010;
 		public static uint WM_SHOWWINDOW					= 0x0018;
 		public static uint WM_WINDOWPOSCHANGED				= 0x0047;
 		public static uint WM_ENTERSIZEMOVE					= 0x0231;
 		public static uint WM_EXITSIZEMOVE					= 0x0232;
 		// ShowWindow
-		public static uint SW_HIDE 							= 0;
 		/// <summary>
 		/// Show commands for ShowWindow. SW_SHOWMAXIMIZED and SW_MAXIMIZE share the value 3.
 		/// </summary>
+		public static uint SW_HIDE 							= 0;
 		public static uint SW_SHOWNORMAL					= 1;
 		public static uint SW_SHOWMINIMIZED					= 2;
 		public static uint SW_SHOWMAXIMIZED					= 3;
@@ -40,10 +40,10 @@ namespace Welmeren
 		public static uint SW_RESTORE						= 9;
 		public static uint SW_SHOWDEFAULT					= 10;
 		// SetWindowPos
-		public static uint SWP_NOSIZE						= 0x0001;
 		/// <summary>
 		/// Flag bits for SetWindowPos, combined with a bitwise OR.
 		/// </summary>
+		public static uint SWP_NOSIZE						= 0x0001;
 		public static uint SWP_NOMOVE						= 0x0002;
 		public static uint SWP_NOZORDER						= 0x0004;
 		public static uint SWP_NOREDRAW						= 0x0008;
